@@ -45,6 +45,8 @@ bool test = true;
 PlayerPrefs.SetFloat ("Speed", speed);
 // The high score is written the moment distance passes it, not at the end of the run.
 if (distance > PlayerPrefs.GetInt ("Highscore")) PlayerPrefs.SetInt ("Highscore", distance); 
+// The player launches the rocket by holding space or touching the screen.
+if (Input.GetKey ("space") || Input.touchCount > 0) activate = true;
 	
 		if (activate == test){	if(Time.timeScale > 0){
 			
