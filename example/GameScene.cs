@@ -76,51 +76,20 @@ public class GameScene {
 
 		GameObject spawner = Place("spawner", 0, 0);
 		obstacle = Place("obstacle", 0, 30, "meteor");
-		ObjectsSpawn obstacles = spawner.AddComponent<ObjectsSpawn>();
-		obstacles.playerPos = rocket.transform;
-		obstacles.startObj = camera;
-		obstacles.shard = obstacle;
-		obstacles.moverunning = rocketMove;
-		obstacles.xmarginl = obstacles.xmarginr = 1.7f;
+		ObjectsSpawn obstacles = Spawner<ObjectsSpawn>(spawner, obstacle, 10);
 		obstacles.randtimeMax = obstacles.randrangeMax = 3;
-		obstacles.deleteoffset = 10;
 		obstacles.startdistance = 5;
 		extralife = Place("extralife", 0, 20, "life");
-		ObjectsSpawnExtraLife lives = spawner.AddComponent<ObjectsSpawnExtraLife>();
-		lives.playerPos = rocket.transform;
-		lives.startObj = camera;
-		lives.shard = extralife;
-		lives.moverunning = rocketMove;
-		lives.xmarginl = lives.xmarginr = 1.7f;
+		ObjectsSpawnExtraLife lives = Spawner<ObjectsSpawnExtraLife>(spawner, extralife, 10);
 		lives.randtimemax = lives.randrangemax = 3;
-		lives.deleteoffset = 10;
 		goldcoin = Place("goldcoin", 0, 5, "gold");
-		ObjectsSpawnGoldCoin coins = spawner.AddComponent<ObjectsSpawnGoldCoin>();
-		coins.playerPos = rocket.transform;
-		coins.startObj = camera;
-		coins.shard = goldcoin;
-		coins.moverunning = rocketMove;
-		coins.xmarginl = coins.xmarginr = 1.7f;
-		coins.deleteoffset = 5;
-		coins.spawn = 2;
+		Spawner<ObjectsSpawnGoldCoin>(spawner, goldcoin, 5).spawn = 2;
 		speedboost = Place("speedboost", 0, 15);
-		ObjectsSpawnIncreaseSpeed boosts = spawner.AddComponent<ObjectsSpawnIncreaseSpeed>();
-		boosts.playerPos = rocket.transform;
-		boosts.startObj = camera;
-		boosts.shard = speedboost;
-		boosts.moverunning = rocketMove;
-		boosts.xmarginl = boosts.xmarginr = 1.7f;
+		ObjectsSpawnIncreaseSpeed boosts = Spawner<ObjectsSpawnIncreaseSpeed>(spawner, speedboost, 5);
 		boosts.randtimemax = boosts.randrangemax = 3;
-		boosts.deleteoffset = 5;
 		fuel = Place("fuel", 0, 25);
-		objectspawnfuel fuels = spawner.AddComponent<objectspawnfuel>();
-		fuels.playerPos = rocket.transform;
-		fuels.startObj = camera;
-		fuels.shard = fuel;
-		fuels.moverunning = rocketMove;
-		fuels.xmarginl = fuels.xmarginr = 1.7f;
+		objectspawnfuel fuels = Spawner<objectspawnfuel>(spawner, fuel, 10);
 		fuels.randtimeMax = fuels.randrangeMax = 3;
-		fuels.deleteoffset = 10;
 		meteor = Place("meteor", 0, 60, "meteor");
 		meteorSpawn = spawner.AddComponent<MeteorSpawn>();
 		meteorSpawn.playerpos = rocket.transform;
@@ -162,6 +131,20 @@ public class GameScene {
 		steering.star = star;
 		steering.rocketsound = body.AddComponent<AudioSource>();
 		return steering;
+	}
+
+	// The five spawners share these fields by name, not by type, so they are set by name as the
+	// Unity editor sets them.
+	T Spawner<T> (GameObject spawner, GameObject shard, int deleteoffset) where T : MonoBehaviour, new() {
+		T script = spawner.AddComponent<T>();
+		dynamic fields = script;
+		fields.playerPos = rocket.transform;
+		fields.startObj = camera;
+		fields.shard = shard;
+		fields.moverunning = rocketMove;
+		fields.xmarginl = fields.xmarginr = 1.7f;
+		fields.deleteoffset = deleteoffset;
+		return script;
 	}
 
 	static GameObject Effect (string name, out ParticleSystem effect) {
