@@ -14,30 +14,29 @@ public class CameraScript : MonoBehaviour {
 	public virtual void Start () {
 	}
 	public virtual void Update () {
-		bool activated = true;
 		Vector3 position = transform.position;
 		// Tracks the default rocket even when no rocket is flagged active, so the camera always
 		// has a target.
 		position.y = defaultrocket.transform.position.y + this.yoffset;
 		transform.position = position;
-		if (this.defaultrocket.activeSelf==activated && this.movescriptrocket.activate==activated) {
+		if (this.defaultrocket.activeSelf && this.movescriptrocket.activate) {
 			position = transform.position;
 			position.y = defaultrocket.transform.position.y + this.yoffset;
 			transform.position = position;
 		}
 		// Checks run in order and each overwrites only y, so if several rockets are active, the
 		// last one (omega) wins.
-		if (this.bigbobpos.activeSelf==activated && this.movescriptbigbob.activate==activated) {
+		if (this.bigbobpos.activeSelf && this.movescriptbigbob.activate) {
 			position = transform.position;
 			position.y = bigbobpos.transform.position.y + this.yoffset;
 			transform.position = position;
 		}
-		if (this.mach2pos.activeSelf==activated && this.movescriptmach2.activate==activated) {
+		if (this.mach2pos.activeSelf && this.movescriptmach2.activate) {
 			position = transform.position;
 			position.y = mach2pos.transform.position.y + this.yoffset;
 			transform.position = position;
 		}
-		if (this.omegapos.activeSelf==activated && this.movescriptomega.activate==activated) {
+		if (this.omegapos.activeSelf && this.movescriptomega.activate) {
 			position = transform.position;
 			position.y = omegapos.transform.position.y + this.yoffset;
 			transform.position = position;

@@ -40,7 +40,6 @@ activate = false;
 
 // Update is called once per frame
 void Update () {
-bool test = true;
 
 PlayerPrefs.SetFloat ("Speed", speed);
 // The high score is written the moment distance passes it, not at the end of the run.
@@ -48,7 +47,7 @@ if (distance > PlayerPrefs.GetInt ("Highscore")) PlayerPrefs.SetInt ("Highscore"
 // The player launches the rocket by holding space or touching the screen.
 if (Input.GetKey ("space") || Input.touchCount > 0) activate = true;
 	
-		if (activate == test){	if(Time.timeScale > 0){
+		if (activate){	if(Time.timeScale > 0){
 			
 			star.active = true;
 			
