@@ -31,9 +31,9 @@ public class ObjectsSpawn : MonoBehaviour {
 	}
 	public virtual void Update () {
 		// The float result is truncated, so values are mostly 1 to max-1.
-		randtime = ((int)(Random.Range((float)1,this.randtimeMax)));
-		randrange = ((int)(Random.Range((float)1,this.randrangeMax)));
-		xoffset = ((int)(Random.Range((this.startObj.transform.position.x - this.xmarginl),(this.startObj.transform.position.x + this.xmarginr))));
+		randtime = (int)Random.Range(1,this.randtimeMax);
+		randrange = (int)Random.Range(1,this.randrangeMax);
+		xoffset = (int)Random.Range(this.startObj.transform.position.x - this.xmarginl,this.startObj.transform.position.x + this.xmarginr);
 		// The int overload returns 10 to 49.
 		yoffset = Random.Range(10,50);
 		Updatescene();
@@ -54,7 +54,7 @@ public class ObjectsSpawn : MonoBehaviour {
 		// the clone rather than the template.
 		if (this.moverunning.distance>this.startdistance && this.numberOfObjects<1) {
 			numberOfObjects++;
-			newshard = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.shard.transform,new Vector3(this.xoffset,this.playerPos.transform.position.y + this.shard.transform.localScale.y + this.yoffset,playerPos.position.z),new Quaternion((float)0,(float)0,(float)0,(float)0))));
+			newshard = (Transform)Instantiate(this.shard.transform,new Vector3(this.xoffset,this.playerPos.transform.position.y + this.shard.transform.localScale.y + this.yoffset,playerPos.position.z),new Quaternion(0,0,0,0));
 		}
 	}
 }

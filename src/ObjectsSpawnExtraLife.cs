@@ -28,7 +28,7 @@ public class ObjectsSpawnExtraLife : MonoBehaviour {
 		// Int ranges exclude the max, so each value is 0 to max-1.
 		randtime = Random.Range(0,this.randtimemax);
 		randrange = Random.Range(0,this.randrangemax);
-		xoffset = ((int)(Random.Range((this.startObj.transform.position.x - this.xmarginl),(this.startObj.transform.position.x + this.xmarginr))));
+		xoffset = (int)Random.Range(this.startObj.transform.position.x - this.xmarginl,this.startObj.transform.position.x + this.xmarginr);
 		// Gives 50 to 149, placing extra lives farther apart than shards.
 		yoffset = Random.Range(50,150);
 		// Compares against the template shard's position, not the clone, minus 10.
@@ -48,7 +48,7 @@ public class ObjectsSpawnExtraLife : MonoBehaviour {
 		// Creates the single clone as soon as distance reaches 1.
 		if (this.moverunning.distance>=1 && this.numberOfObjects<1) {
 			numberOfObjects++;
-			newshard = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.shard.transform,new Vector3(this.xoffset,this.playerPos.transform.position.y + this.shard.transform.localScale.y + this.yoffset,playerPos.position.z),new Quaternion((float)0,(float)0,(float)0,(float)0))));
+			newshard = (Transform)Instantiate(this.shard.transform,new Vector3(this.xoffset,this.playerPos.transform.position.y + this.shard.transform.localScale.y + this.yoffset,playerPos.position.z),new Quaternion(0,0,0,0));
 		}
 	}
 }

@@ -30,7 +30,7 @@ public class gravity : MonoBehaviour {
 	yoffset = Random.RandomRange (yoffsetmin, yoffsetmax);
 	xoffset = Random.RandomRange (xoffsetmin,xoffsetmax);
 	
-	fruitPos.position += new Vector3((0), -fruitSpeed, 0);
+	fruitPos.position += new Vector3(0, -fruitSpeed, 0);
 	
 	// When more than deleteOffset below the player, it is put back above startObj at a freshly
 	// rolled offset.
